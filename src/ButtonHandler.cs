@@ -113,6 +113,8 @@ namespace UnityStandardAssets.CrossPlatformInput
             //Do nothing if interaction is not possible
             if (!isEnabled)
                 return;
+            StopAllCoroutines();
+            SetAlpha(Active, 1f);
             SetPress(true);
 
             CrossPlatformInputManager.SetButtonDown(Name);

@@ -43,6 +43,10 @@ namespace UnityEngine
             {
             }
         }
+
+        public void StopAllCoroutines()
+        {
+        }
     }
 
     public class GameObject : Object
@@ -86,13 +90,10 @@ namespace UnityEngine
 
     public struct Color
     {
-        public float r, g, b, a;
+        public float a;
 
         public Color(float r, float g, float b, float a)
         {
-            this.r = r;
-            this.g = g;
-            this.b = b;
             this.a = a;
         }
     }

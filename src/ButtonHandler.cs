@@ -95,8 +95,7 @@ namespace UnityStandardAssets.CrossPlatformInput
             {
                 // The colour is forced to white here, so a fade drops any tint on the image, while
                 // SetAlpha keeps the RGB.
-                Color nextColour = new Color(1f, 1f, 1f, Mathf.Lerp(fromAlpha, toAlpha, t));
-                image.color = nextColour;
+                image.color = new Color(1f, 1f, 1f, Mathf.Lerp(fromAlpha, toAlpha, t));
                 yield return null;
 
                 // With fadeTime 0.06 at 60 fps, each frame adds about 0.0167/0.06 ≈ 0.28, so a
